@@ -51,8 +51,8 @@ public class HomeUIController : MonoBehaviour
                 Motion_Write.gameObject.SetActive(true);
             }
         }
-        // In the zou state only the default motion is shown.
-        if (KGameManager.Instance.NowState == PlayerState.zou)
+        // While away (outside) only the default motion is shown.
+        if (KGameManager.Instance.NowState == PlayerState.outside)
         {
             Motion.gameObject.SetActive(true);
         }
