@@ -154,6 +154,7 @@ public class LANVOLOR_HoldingBag : MonoBehaviour
                 GameObject go=null;
                 go = InstantiateNew(itemModel, trParent,holdTemp.Name);
                 go.GetComponent<LANVOLOR_HoldItemID>().IDName = holdTemp.ID;
+                go.GetComponent<LANVOLOR_HoldItemID>().Hold = holdTemp;
                 print(holdTemp.ID);
                 if (go != null)
                 {
@@ -205,9 +206,9 @@ public class LANVOLOR_HoldingBag : MonoBehaviour
             {
                 ModifyCount(trParent.Find(holdTemp.Name).Find("count").GetComponent<Text>(), -1);
             }
-            // The string is built but not written, so this change exists only in memory until a
-            // later AddInBag saves.
+            // Saved at once, as AddInBag does.
             string saveString = DicToString(HoldingsInBagIDandCount);
+            PlayerPrefs.SetString("current_holding", saveString);//保存
         }
         
     }

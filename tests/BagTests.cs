@@ -46,6 +46,26 @@ public class BagTests : Play
     }
 
     [Fact]
+    public void Packing_AnItemBoughtInThisStartGoesInTheFoodSlot()
+    {
+        const string first = "Shop/Grid/#0/UItem(Clone)/";
+        Start("wait 3", "click Countryard/Home", "click Home/Shop", "click " + first + "sp", "click " + first + "biankuang",
+            "click Shop/BuyWindow/YES", "click Shop/Home", "click Home/BagDesk", "click BagDesk/BtnFood",
+            "click " + Content + "Food/窝窝头", "click BagDesk/BtnComplete");
+        Assert.DoesNotContain("exception", output.ToString());
+        Assert.Equal("Pictures/01窝窝头", Sprite("BagDesk/BtnFood"));
+        Assert.Equal("1", Saved("YB_BagID1"));
+    }
+
+    [Fact]
+    public void Bag_AnItemUsedStaysUsedAtTheNextStart()
+    {
+        Start("key Alpha1", "key Alpha1", "key Alpha7");
+        Start();
+        Assert.Equal("1", Text(Content + "Food/窝窝头/count"));
+    }
+
+    [Fact]
     public void Scroll_OneFingerDrags_TwoFingersPinch()
     {
         Start("wait 3", "click Countryard/Bag", "drag Bag/Scroll 30 -40");
