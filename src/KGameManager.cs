@@ -82,7 +82,12 @@ public class KGameManager : MonoBehaviour
         set { PlayerPrefs.SetInt("YB_TotalSunFlowers", value); }
     }
 
-    public PlayerState NowState = PlayerState.inside;
+    public PlayerState NowState
+    {
+        // Saved like the rest of the state, so a trip outlasts the start that began it.
+        get { return (PlayerState)PlayerPrefs.GetInt("YB_NowState", (int)PlayerState.inside); }
+        set { PlayerPrefs.SetInt("YB_NowState", (int)value); }
+    }
     /// <summary>
     /// 更改名字
     /// </summary>
@@ -127,6 +132,7 @@ public class KGameManager : MonoBehaviour
         {
             NowTravalTime = UnityEngine.Random.Range(120,28800);
         }
+        travalTimes++;
     }
     /// <summary>
     /// 检查状态
