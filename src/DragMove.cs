@@ -79,7 +79,7 @@ public class DragMove : ScrollRect
                     float contentScalingHeight = (content.rect.height * scale) * 0.5f - viewport.rect.height * 0.5f;
                     float minY = -contentScalingHeight;
 
-                    Vector3 pos = content.position;
+                    Vector3 pos = content.localPosition;
                     if (pos.x > contentScalingWidth)
                     {
                         pos.x = contentScalingWidth;
@@ -98,7 +98,7 @@ public class DragMove : ScrollRect
                         pos.y = minY;
                     }
 
-                    content.position = pos;
+                    content.localPosition = pos;
                 }
             }
             preX = currentX;

@@ -12,7 +12,7 @@ public class InfoItem
         this.Name = name;           //商品名字
         this.Price = price;          //商品价格
         this.Description = des;     //商品说明
-        // Type is never assigned, so it always stays 0.
+        this.Type = type;           //商品类型
         this.Icon = icon;           //商品文件名字     
     }
     //商品编号
