@@ -197,10 +197,10 @@ public class KGameManager : MonoBehaviour
             //离开时间超过一半获得明信片
             else if (HasGotPostNow == 0 && (now - GoTime) >= NowTravalTime / 2)
             {
-                TipsWindowController.Instance.ShowTips("青青侠给你带回来了明信片，快去看看吧");
                 int t = UnityEngine.Random.Range(1, 15);
                 if (t <= 11)
                 {
+                    TipsWindowController.Instance.ShowTips("青青侠给你带回来了明信片，快去看看吧");
                     HasGotPostNow = 1;
                     LANVOLOR_PostcardPanelsController.AddPostcardPlayerPrefsName(t.ToString());
                 }

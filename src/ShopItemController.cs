@@ -144,7 +144,7 @@ public class ShopItemController : MonoBehaviour
         if (KGameManager.Instance.Money < giveDprice || KGameManager.Instance.Money == 0 || (KGameManager.Instance.Money - giveDprice) < 0)
         {
             ItemPanel.transform.Find("NoBuy").gameObject.SetActive(true);
-            // A new listener is added on every refusal, so the close handlers pile up.
+            ItemPanel.transform.Find("NoBuy").Find("Mask").GetComponent<Button>().onClick.RemoveAllListeners();
             ItemPanel.transform.Find("NoBuy").Find("Mask").GetComponent<Button>().onClick.AddListener(() =>
             {   //点击商品后弹出钱不足界面，点击按钮后消失
                 ItemPanel.transform.Find("NoBuy").gameObject.SetActive(false);
