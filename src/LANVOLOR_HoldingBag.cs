@@ -183,12 +183,12 @@ public class LANVOLOR_HoldingBag : MonoBehaviour
     }
 
     /// <summary>
-    /// Uses one of an item. An id of 0 means an empty slot and is ignored. Any other id must
-    /// already be in the bag or the indexer throws.
+    /// Uses one of an item. An id of 0 means an empty slot and is ignored, and so is an id the
+    /// bag no longer holds, such as one item packed in both prop slots.
     /// </summary>
     public void Use(int id)
     {
-        if (id != 0)
+        if (id != 0 && HoldingsInBagIDandCount.ContainsKey((HoldingIDToName)(id)))
         {
             HoldingsInBagIDandCount[(HoldingIDToName)(id)] += -1;
             LANVOLOR_Holdings holdTemp;

@@ -24,6 +24,12 @@ public class TravelTests : Play
         Start();
         Assert.Equal("2", Saved("YB_travalTimes"));
         Assert.True(int.Parse(Saved("YB_NowTravalTime")) >= 120);
+        Saved("current_holding", "1,1;15,1");
+        Saved("YB_BagID4", 15);
+        Saved("YB_NowState", 1);
+        Start();
+        Assert.Equal("0", Saved("YB_NowState"));
+        Assert.Equal("", Saved("current_holding"));
     }
 
     [Fact]
