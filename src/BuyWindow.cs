@@ -31,14 +31,12 @@ public class BuyWindow : MonoBehaviour
 
     public void Buy()
     {
-        int giveDprice = price;
-        int giveDid = id;
         // No balance check here; the shop only opens this window when Money is at least the price.
-        KGameManager.Instance.Money = KGameManager.Instance.Money - giveDprice;  //确认购买钱的扣除
+        KGameManager.Instance.Money = KGameManager.Instance.Money - price;  //确认购买钱的扣除
         this.gameObject.SetActive(false);
         gold.text = KGameManager.Instance.Money.ToString();
         // The bag receives the shop item ID, for example 7 for the first-level tent.
-        LANVOLOR_HoldingBag.Instance.AddInBag(giveDid, 1);    //添加相应的商品
+        LANVOLOR_HoldingBag.Instance.AddInBag(id, 1);    //添加相应的商品
     }
 
 

@@ -63,7 +63,6 @@ public class DragMove : ScrollRect
             }
             else if(touch1.phase == TouchPhase.Moved && touch2.phase == TouchPhase.Moved)   //缩放
             {
-                RectTransform content = base.content;
                 // Growth in finger spread, summed over x and y, divided by 90% of the content
                 // width, added to the current scale. Example: with a width of 1000 and a spread
                 // growth of 90, the scale goes up by 0.1.

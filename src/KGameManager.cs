@@ -228,8 +228,7 @@ public class KGameManager : MonoBehaviour
         // Minutes since the Unix epoch in local time. The cast to int holds until roughly the year
         // 6000.
         TimeSpan ts = time - new DateTime(1970, 1, 1, 0, 0, 0, 0);
-        int iRes = (int)Convert.ToInt64(ts.TotalMinutes);
-        return iRes;
+        return (int)Convert.ToInt64(ts.TotalMinutes);
     }
 
     private void EnableSunFlower()

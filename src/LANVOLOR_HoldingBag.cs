@@ -83,10 +83,9 @@ public class LANVOLOR_HoldingBag : MonoBehaviour
                     GameObject itemModel;
                     Transform trParent;
                     GetHold((int)item.Key, out holdTemp, out itemModel, out trParent);
-                    GameObject go = null;
                     // The row is named after the item's Name. Later lookups find it with
                     // trParent.Find(Name), so names must be unique within each category parent.
-                    go = InstantiateNew(itemModel, trParent,holdTemp.Name);
+                    GameObject go = InstantiateNew(itemModel, trParent,holdTemp.Name);
                     if (go != null)
                     {
                         go.GetComponent<LANVOLOR_HoldItemID>().IDName = holdTemp.ID;
@@ -151,8 +150,7 @@ public class LANVOLOR_HoldingBag : MonoBehaviour
             // null, so nothing is added or saved.
             if (holdTemp != null)
             {
-                GameObject go=null;
-                go = InstantiateNew(itemModel, trParent,holdTemp.Name);
+                GameObject go = InstantiateNew(itemModel, trParent,holdTemp.Name);
                 go.GetComponent<LANVOLOR_HoldItemID>().IDName = holdTemp.ID;
                 go.GetComponent<LANVOLOR_HoldItemID>().Hold = holdTemp;
                 print(holdTemp.ID);

@@ -46,7 +46,7 @@ public class LANVOLOR_PostcardPanelsController : MonoBehaviour
     //加载玩家收集的风景纸片
     public void AddPostcard(string name)
     { 
-        GameObject go = Instantiate(MXPrefab) as GameObject;
+        GameObject go = Instantiate(MXPrefab);
         // The name must match a sprite under Resources/Postcards. A missing sprite leaves the
         // image empty.
         go.transform.GetChild(0).GetComponent<Image>().sprite = Resources.Load<Sprite>("Postcards/" + name);

@@ -113,7 +113,6 @@ public class ShopItemController : MonoBehaviour
                 tx.SetActive(false);
                 if (shopGZ_s.transform.GetChild(i).Find("UItem(Clone)").Find("icon").GetComponent<Text>().text == icon)
                 {
-                    string name = shopGZ_s.transform.GetChild(i).Find("UItem(Clone)").Find("name").transform.GetComponent<Text>().text;
                     tx.SetActive(true);
                     description_s.transform.Find("Text").GetComponent<Text>().text = shopGZ_s.transform.GetChild(i).Find("UItem(Clone)").Find("des").GetComponent<Text>().text;
 
@@ -136,12 +135,8 @@ public class ShopItemController : MonoBehaviour
         //给私有变量赋值
         Dprice = int.Parse(price);
         Did = int.Parse(id);
-
-        //用于文本传递
-        int giveDprice = int.Parse(price);
-        int giveDid = int.Parse(id);
         //如果钱不足
-        if (KGameManager.Instance.Money < giveDprice || KGameManager.Instance.Money == 0 || (KGameManager.Instance.Money - giveDprice) < 0)
+        if (KGameManager.Instance.Money < Dprice || KGameManager.Instance.Money == 0 || (KGameManager.Instance.Money - Dprice) < 0)
         {
             ItemPanel.transform.Find("NoBuy").gameObject.SetActive(true);
             ItemPanel.transform.Find("NoBuy").Find("Mask").GetComponent<Button>().onClick.RemoveAllListeners();
