@@ -13,7 +13,7 @@ public class GameLoadController : MonoBehaviour
     void Awake()
     {
 
-        StartCoroutine("ShowA");
+        StartCoroutine("Loading");
     }
 
 
@@ -21,18 +21,18 @@ public class GameLoadController : MonoBehaviour
     /// 加载时间
     /// </summary>
     /// <returns></returns>
-    IEnumerator ShowA()
+    IEnumerator Loading()
     {
         // The int overload has an exclusive upper bound, so the wait is 1, 2 or 3 seconds.
         int time = UnityEngine.Random.RandomRange(1, 4);
         yield return new WaitForSeconds(time);
-        ShowB();
+        ShowCountryard();
     }
 
     /// <summary>
     /// 跳转到庭院
     /// </summary>
-    private void ShowB()
+    private void ShowCountryard()
     {
         // If the loader was already hidden, the switch is skipped so the courtyard is not forced
         // on.

@@ -25,28 +25,28 @@ public class HomeUIController : MonoBehaviour
         if (KGameManager.Instance.NowState == PlayerState.inside)
         {
             // The upper bound is exclusive, so the value is 1 to 6, one for each motion below.
-            int a = UnityEngine.Random.RandomRange(1, 7);
-            if (a == 1)
+            int motionNum = UnityEngine.Random.RandomRange(1, 7);
+            if (motionNum == 1)
             {
                 Motion_Eat.gameObject.SetActive(true);
             }
-            if (a == 2)
+            if (motionNum == 2)
             {
                 Motion_Read.gameObject.SetActive(true);
             }
-            if (a == 3)
+            if (motionNum == 3)
             {
                 Motion_Read_Bad.gameObject.SetActive(true);
             }
-            if (a == 4)
+            if (motionNum == 4)
             {
                 Motion_Think.gameObject.SetActive(true);
             }
-            if (a == 5)
+            if (motionNum == 5)
             {
                 Motion_TV.gameObject.SetActive(true);
             }
-            if (a == 6)
+            if (motionNum == 6)
             {
                 Motion_Write.gameObject.SetActive(true);
             }

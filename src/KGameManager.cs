@@ -153,17 +153,17 @@ public class KGameManager : MonoBehaviour
                 //只添加如果只带了一个特产
                if((BagID3 != 0 && BagID4 == 0) || (BagID3 == 0 && BagID4 != 0))
                 {
-                    int iii = BagID3 == 0 ? BagID4 : BagID3;
-                    int ttt;
+                    int propID = BagID3 == 0 ? BagID4 : BagID3;
+                    int specialtyID;
                     // Range upper bounds are exclusive. A prop id of 15 or more gives 101–103,
                     // otherwise 104–106.
-                    if (iii >= 15)
+                    if (propID >= 15)
                     {
-                        ttt = UnityEngine.Random.Range(101, 104);
+                        specialtyID = UnityEngine.Random.Range(101, 104);
                     }
                     else
                     {
-                        ttt = UnityEngine.Random.Range(104, 107);
+                        specialtyID = UnityEngine.Random.Range(104, 107);
                     }
 
                     int i = 1;
@@ -172,7 +172,7 @@ public class KGameManager : MonoBehaviour
                         // Carrying a lucky item gives 1 or 2 specialties.
                         i = UnityEngine.Random.Range(1, 3);
                     }                        
-                    LANVOLOR_HoldingBag.Instance.AddInBag(ttt, i);
+                    LANVOLOR_HoldingBag.Instance.AddInBag(specialtyID, i);
                 }
 
                 //如果带的2个特产

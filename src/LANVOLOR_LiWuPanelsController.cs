@@ -17,14 +17,14 @@ public class LANVOLOR_LiWuPanelsController : MonoBehaviour
     {
         // Adding the listener in OnEnable and removing it in OnDisable keeps one listener per
         // activation.
-        BtnXiangCe.onClick.AddListener(ClickBtnXGCE);
+        BtnXiangCe.onClick.AddListener(ClickBtnXiangCe);
     }
     void OnDisable()
     {
-        BtnXiangCe.onClick.RemoveListener(ClickBtnXGCE);
+        BtnXiangCe.onClick.RemoveListener(ClickBtnXiangCe);
     }
 
-    void ClickBtnXGCE()
+    void ClickBtnXiangCe()
     {
         print(PostcardCanvas.name);
         PostcardCanvas.SetActive(true);
