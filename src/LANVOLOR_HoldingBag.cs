@@ -59,7 +59,7 @@ public class LANVOLOR_HoldingBag : MonoBehaviour
     {
         // The saved format is "id,count;id,count" with no trailing separator. An empty string
         // means an empty bag.
-        string dataIDandCount = PlayerPrefs.GetString("current_holding");
+        string dataIDandCount = PlayerPrefs.GetString(PrefsNames.CurrentHolding);
         if (dataIDandCount != string.Empty)
         {
             print(dataIDandCount);
@@ -139,7 +139,7 @@ public class LANVOLOR_HoldingBag : MonoBehaviour
                     ModifyCount(trParent.Find(holdTemp.Name).Find("count").GetComponent<Text>(), num);
                 }
                 string saveString = DicToString(HoldingsInBagIDandCount);
-                PlayerPrefs.SetString("current_holding", saveString);//保存
+                PlayerPrefs.SetString(PrefsNames.CurrentHolding, saveString);//保存
                 break;
             }
             
@@ -174,7 +174,7 @@ public class LANVOLOR_HoldingBag : MonoBehaviour
                 // the entry in step.
                 HoldingsInBagIDandCount.Add((HoldingIDToName)(id), num);
                 string saveString = DicToString(HoldingsInBagIDandCount);
-                PlayerPrefs.SetString("current_holding", saveString);//保存
+                PlayerPrefs.SetString(PrefsNames.CurrentHolding, saveString);//保存
             }
             
         }
@@ -206,7 +206,7 @@ public class LANVOLOR_HoldingBag : MonoBehaviour
             }
             // Saved at once, as AddInBag does.
             string saveString = DicToString(HoldingsInBagIDandCount);
-            PlayerPrefs.SetString("current_holding", saveString);//保存
+            PlayerPrefs.SetString(PrefsNames.CurrentHolding, saveString);//保存
         }
         
     }

@@ -14,45 +14,45 @@ public class LANVOLOR_Test : MonoBehaviour {
 	void Update () {
         if (Input.GetKeyDown(KeyCode.Alpha1))
         {
-            LANVOLOR_HoldingBag.Instance.AddInBag(1, 1);
+            LANVOLOR_HoldingBag.Instance.AddInBag((int)HoldingIDToName.WOWOTOU, 1);
         }
         if (Input.GetKeyDown(KeyCode.Alpha2))
         {
-            LANVOLOR_HoldingBag.Instance.AddInBag(2, 1);
+            LANVOLOR_HoldingBag.Instance.AddInBag((int)HoldingIDToName.GUOTIE, 1);
         }
         if (Input.GetKeyDown(KeyCode.Alpha3))
         {
-            LANVOLOR_HoldingBag.Instance.AddInBag(13, 1);
+            LANVOLOR_HoldingBag.Instance.AddInBag((int)HoldingIDToName.BAGLOW, 1);
         }
         if (Input.GetKeyDown(KeyCode.Alpha4))
         {
-            LANVOLOR_HoldingBag.Instance.AddInBag(15, 1);
+            LANVOLOR_HoldingBag.Instance.AddInBag((int)HoldingIDToName.BAGHIGH, 1);
         }
         if (Input.GetKeyDown(KeyCode.Alpha5))
         {
-            LANVOLOR_HoldingBag.Instance.AddInBag(101, 1);
+            LANVOLOR_HoldingBag.Instance.AddInBag((int)HoldingIDToName.PEARl, 1);
         }
         if (Input.GetKeyDown(KeyCode.Alpha6))
         {
-            LANVOLOR_HoldingBag.Instance.AddInBag(102, 1);
+            LANVOLOR_HoldingBag.Instance.AddInBag((int)HoldingIDToName.STARFISH, 1);
         }
 
         if (Input.GetKeyDown(KeyCode.Alpha7))
         {
-            // Using an id not in the bag throws, so 7 to 0 need a matching add first.
-            LANVOLOR_HoldingBag.Instance.Use(1);
+            // Using an id not in the bag does nothing, so 7 to 0 need a matching add first.
+            LANVOLOR_HoldingBag.Instance.Use((int)HoldingIDToName.WOWOTOU);
         }
         if (Input.GetKeyDown(KeyCode.Alpha8))
         {
-            LANVOLOR_HoldingBag.Instance.Use(2);
+            LANVOLOR_HoldingBag.Instance.Use((int)HoldingIDToName.GUOTIE);
         }
         if (Input.GetKeyDown(KeyCode.Alpha9))
         {
-            LANVOLOR_HoldingBag.Instance.Use(101);
+            LANVOLOR_HoldingBag.Instance.Use((int)HoldingIDToName.PEARl);
         }
         if (Input.GetKeyDown(KeyCode.Alpha0))
         {
-            LANVOLOR_HoldingBag.Instance.Use(15);
+            LANVOLOR_HoldingBag.Instance.Use((int)HoldingIDToName.BAGHIGH);
         }
     }
 }

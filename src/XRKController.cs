@@ -32,11 +32,11 @@ public class XRKController : MonoBehaviour
         KGameManager.Instance.Money++;
         gold.text = KGameManager.Instance.Money.ToString();
         KGameManager.Instance.DisableSunFlower(Convert.ToInt32(this.transform.name));
-        // At 40 flowers the counter resets and item 1002 is granted once, so 40 more are needed
-        // for the next one.
+        // At 40 flowers the counter resets and the double-headed sunflower is granted once, so 40
+        // more are needed for the next one.
         if (KGameManager.Instance.TotalSunFlowers >= 40)
         {
-            LANVOLOR_HoldingBag.Instance.AddInBag(1002, 1);
+            LANVOLOR_HoldingBag.Instance.AddInBag((int)HoldingIDToName.SUNFLOWERDOUBLE, 1);
             KGameManager.Instance.TotalSunFlowers = 0;
             TipsWindowController.Instance.ShowTips("恭喜你获得了幸运物双头向日葵");
         }
